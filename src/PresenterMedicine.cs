@@ -1,0 +1,49 @@
+using University.Workshop.Model;
+using University.Workshop.Business;
+
+
+namespace University.Workshop.Presenters
+
+{
+    /// <summary>
+    /// This class is a medicine presenter class.
+    /// </summary>
+    public class PresenterMedicine
+    {
+        private IMedicine im;
+        /// <summary>
+        /// This is the constructor of the medicine presenter
+        /// </summary>
+        public PresenterMedicine(IMedicine im)
+        {
+            this.im = im;
+        }
+
+        /// <summary>
+        /// this method receives the medicine that the user wants to register and send it to the model calling
+        /// NewMedicine method.
+        /// </summary>
+        public string PresenterMedicineRegister()
+        {
+
+            // Price and quantity are already integers on the view, so any conversion happens
+            // before this presenter is called.
+            Medicine medicine = new Medicine(im.Id, im.Brand, im.Generic, im.Price, im.Quantity, im.Expiration, im.Lot);
+
+            try
+            {
+                // A SQL failure is turned into a message string; other exceptions propagate to the
+                // caller.
+                MedicineManager.NewMedicine(medicine);
+                return "The medicine was successfully register.";
+            }
+            catch (System.Data.SqlClient.SqlException)
+            {
+                return "There was an error inserting the medicine, please try again.";
+            }
+
+
+
+        }
+    }
+}
