@@ -32,10 +32,9 @@ namespace University.Workshop.Presenters
                 }
                 return "El usuario no se encuentra registrado";
             }
-            catch (System.Data.SqlClient.SqlException error)
+            catch (System.Data.Common.DbException error)
             {
-                // The full exception text, not just its message, is returned to the screen.
-                return "error" + error;
+                return "error: " + error.Message;
             }
 
         }

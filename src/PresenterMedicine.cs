@@ -37,7 +37,7 @@ namespace University.Workshop.Presenters
                 MedicineManager.NewMedicine(medicine);
                 return "The medicine was successfully register.";
             }
-            catch (System.Data.SqlClient.SqlException)
+            catch (System.Data.Common.DbException)
             {
                 return "There was an error inserting the medicine, please try again.";
             }

@@ -30,10 +30,9 @@ namespace University.Workshop.Presenters
                 }
 
             }
-            catch (System.Data.SqlClient.SqlException e)
+            catch (System.Data.Common.DbException e)
             {
-                // The exception text is appended straight after the message with no separator.
-                return "Error al registrar paciente" + e;
+                return "Error al registrar paciente: " + e.Message;
             }
         }
         /// <summary>
