@@ -32,9 +32,9 @@ namespace University.Workshop.Presenters
                 }
                 return "El usuario no se encuentra registrado";
             }
-            catch (System.Data.Common.DbException error)
+            catch (System.Data.Common.DbException)
             {
-                return "error: " + error.Message;
+                return "error";
             }
 
         }

@@ -68,7 +68,7 @@ namespace University.Workshop.Tests
             view.Password = "otra";
             Assert.Equal("El usuario no se encuentra registrado", presenter.Logged());
             UseDatabase("missing");
-            Assert.Matches("^error: [^\n]+$", presenter.Logged());
+            Assert.Equal("error", presenter.Logged());
         }
 
         [Fact]
