@@ -10,13 +10,13 @@ namespace University.Workshop.Presenters
     /// </summary>
     public class PresenterMedicine
     {
-        private IMedicine im;
+        private IMedicine view;
         /// <summary>
         /// This is the constructor of the medicine presenter
         /// </summary>
-        public PresenterMedicine(IMedicine im)
+        public PresenterMedicine(IMedicine view)
         {
-            this.im = im;
+            this.view = view;
         }
 
         /// <summary>
@@ -28,7 +28,7 @@ namespace University.Workshop.Presenters
 
             // Price and quantity are already integers on the view, so any conversion happens
             // before this presenter is called.
-            Medicine medicine = new Medicine(im.Id, im.Brand, im.Generic, im.Price, im.Quantity, im.Expiration, im.Lot);
+            Medicine medicine = new Medicine(view.Id, view.Brand, view.Generic, view.Price, view.Quantity, view.Expiration, view.Lot);
 
             try
             {
